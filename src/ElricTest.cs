@@ -8,6 +8,11 @@ namespace Elric.Examples.Example1
     /// </summary>
     public class ElricTest : GameEngine
     {
+        public static void Main()
+        {
+            new ElricTest().Run();
+        }
+
         /// <summary>
         /// Registers the scene, GUI and overlay components in the order they are added, after
         /// quieting both engine and Irrlicht logging.
